@@ -1,0 +1,14 @@
+using VelneVik;
+
+namespace DraleFen
+{
+    public interface ICommonAccess
+    {
+        /// <summary>
+        /// Returns a COM import, so every call here goes through COM interop.
+        /// </summary>
+        IOBHMaster PELTEFENMaster { get; }
+        void OpenUrl(string url);
+        string TargetDiagnosticPath { get; }
+    }
+}
