@@ -11,6 +11,7 @@ namespace VelneVik
     [ComImport, Guid("85169796-4964-4CB0-8DC1-78A4E7E1091F"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ImportDataClass : IImportData, ImportData
     {
+        public virtual extern int DeviceCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
         /// <summary>
         /// DispIds are not contiguous. Gaps must stay as they are, because late-bound callers
         /// resolve members by these numbers and not by name.
@@ -25,23 +26,12 @@ namespace VelneVik
         public virtual extern void RescanDevices();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern void ImportDataFromDevice([In, MarshalAs(UnmanagedType.BStr)] string DeviceId, [In, MarshalAs(UnmanagedType.BStr)] string UserId);
+        public virtual extern ImportDataState ImportState { [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
         public virtual extern void Cancel();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DataImportNotification PopNextImportNotification();
-    }
-
-    /// <summary>
-    /// Members take implicit values 0, 1, 2 in declaration order. Reordering or inserting a member
-    /// changes the integers sent across COM.
-    /// </summary>
-    [Guid("A7442E1F-453A-4993-B5FB-BEF4A6BA2CED")]
-    public enum ImportDataState
-    {
-        ID_None,
-        ID_Idle,
-        ID_Running
     }
 
     /// <summary>
@@ -131,111 +121,25 @@ namespace VelneVik
         public virtual extern void AddSyncGroup([MarshalAs(UnmanagedType.Interface)] SyncGroup SyncGroup);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30)]
         public virtual extern void DeleteSyncGroup([MarshalAs(UnmanagedType.Interface)] SyncGroup SyncGroup);
-    }
-
-    /// <summary>
-    /// Values 0, 1 and 2 come from declaration order. IPF_Undefined is 0, which is also the default
-    /// value of an uninitialised field of this type.
-    /// </summary>
-    [Guid("107FE840-1515-47B7-9FF3-5742367C9DF0")]
-    public enum IPFilterType
-    {
-        IPF_Undefined,
-        IPF_WhiteList,
-        IPF_BlackList
-    }
-
-    /// <summary>
-    /// The order fixes the integer sent to GetProductInfo. PI_None is 0, and the rest follow in
-    /// sequence up to PI_Sku = 5.
-    /// </summary>
-    [Guid("2F0CE5E8-52F8-4AE6-B1E8-BD00CA8DDFD3")]
-    public enum ProductInfo
-    {
-        PI_None,
-        PI_Full_Name,
-        PI_Short_Name,
-        PI_Version_Number,
-        PI_Purchase_Url,
-        PI_Sku
-    }
-
-    /// <summary>
-    /// 0x10c0 combines the TypeLibTypeFlags values FDispatchable (0x1000), FNonExtensible (0x80)
-    /// and FDual (0x40). The interface is therefore dual and can be called both through the vtable
-    /// and through IDispatch.
-    /// </summary>
-    [ComImport, Guid("82BF0BA9-1653-4C60-8F02-4D13630E3167"), TypeLibType((short) 0x10c0)]
-    public interface IOBHMaster
-    {
-        [DispId(2)]
-        void CopyDiagnosticLogs([MarshalAs(UnmanagedType.BStr)] string CopyToPath);
-        [DispId(3)]
-        void SyncStartup();
-        [DispId(4)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetProductInfo([In, ComAliasName("VelneVik.ProductInfo")] ProductInfo ProdInfo);
-        [DispId(5)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string ValidateIPAddressFormat([In, MarshalAs(UnmanagedType.BStr)] string IPAddressInput);
-        [DispId(6)]
-        void AddIPFilteredAddressRange([In, ComAliasName("VelneVik.IPFilterType")] IPFilterType FilterType, [In, MarshalAs(UnmanagedType.BStr)] string IPAddressStart, [In, MarshalAs(UnmanagedType.BStr)] string IPAddressEnd);
-        [DispId(7)]
-        void RemoveIPFilteredAddressRange([In, ComAliasName("VelneVik.IPFilterType")] IPFilterType FilterType, [In, MarshalAs(UnmanagedType.BStr)] string IPAddressStart, [In, MarshalAs(UnmanagedType.BStr)] string IPAddressEnd);
-        [DispId(9)]
-        void GetIPFilteredAddressRangeAtIndex([In] uint Index, [In, ComAliasName("VelneVik.IPFilterType")] IPFilterType FilterType, [MarshalAs(UnmanagedType.BStr)] out string IPAddressStart, [MarshalAs(UnmanagedType.BStr)] out string IPAddressEnd);
-        [DispId(11)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        User GetUserAtIndex([In] uint Index);
-        [DispId(12)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        User GetUserWithId([In, MarshalAs(UnmanagedType.BStr)] string UserId);
-        [DispId(13)]
-        void AddUser([In, MarshalAs(UnmanagedType.Interface)] User User);
-        [DispId(14)]
-        void DeleteUser([In, MarshalAs(UnmanagedType.Interface)] User User);
-        [DispId(0x10)]
-        long OpenHistoryEventSearch();
-        [DispId(0x11)]
-        void GetNextHistoryEvent(long Handle, [MarshalAs(UnmanagedType.Interface)] EventNotification Event);
-        [DispId(0x12)]
-        void CloseHistoryEventSearch(long Handle);
-        [DispId(0x13)]
-        void ClearAllHistoryEvents();
-        [DispId(20)]
-        void ClearHistoryEventId([MarshalAs(UnmanagedType.BStr)] string EventId);
-        [DispId(0x16)]
-        void GetHistoryEventFromId([MarshalAs(UnmanagedType.BStr)] string Id, [MarshalAs(UnmanagedType.Interface)] EventNotification Event);
-        /// <summary>
-        /// This is the property getter half. It has no In attribute on the enum, while the setter's
-        /// bool carries In. Keep the signatures as they are so they stay aligned with the type
-        /// library.
-        /// </summary>
-        [DispId(0x17)]
-        bool get_EventNotificationEnabled([ComAliasName("VelneVik.EventNotificationId")] EventNotificationId EventType);
-        [DispId(0x17)]
-        void set_EventNotificationEnabled([ComAliasName("VelneVik.EventNotificationId")] EventNotificationId EventType, [In] bool pVal);
-        [DispId(0x19)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetStorageFolderWithLeastFreeSpace(out ulong TotalBytes, out ulong UsedBytes);
-        [DispId(0x1c)]
-        void Authenticate();
-        [DispId(0x27)]
-        void FlushSettings();
-        [DispId(0x2a)]
-        void ForceCancel();
-        [DispId(0x2b)]
-        void IsNewVersionAvailable([MarshalAs(UnmanagedType.BStr)] ref string Ver, [MarshalAs(UnmanagedType.BStr)] ref string Http);
-        [DispId(0x2d)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        SyncGroup GetSyncGroupWithId([MarshalAs(UnmanagedType.BStr)] string SyncGroupId);
-        [DispId(0x2e)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        SyncGroup GetSyncGroupAtIndex(uint Index);
-        [DispId(0x2f)]
-        void AddSyncGroup([MarshalAs(UnmanagedType.Interface)] SyncGroup SyncGroup);
-        [DispId(0x30)]
-        void DeleteSyncGroup([MarshalAs(UnmanagedType.Interface)] SyncGroup SyncGroup);
+        public virtual extern bool Diagnostics { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In] set; }
+        [IndexerName("IPFilteredAddressRangeCount")]
+        public virtual extern uint this[IPFilterType FilterType] { [MethodImpl(MethodImplOptions.InternalCall), DispId(8)] get; }
+        public virtual extern uint UserCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] get; }
+        public virtual extern bool NewUserUpdateAvailable { [MethodImpl(MethodImplOptions.InternalCall), DispId(15)] get; }
+        public virtual extern bool NewHistoryEventAvailable { [MethodImpl(MethodImplOptions.InternalCall), DispId(21)] get; }
+        public virtual extern string DefaultStorageFolder { [MethodImpl(MethodImplOptions.InternalCall), DispId(24)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(24)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string Username { [MethodImpl(MethodImplOptions.InternalCall), DispId(26)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(26)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string Password { [MethodImpl(MethodImplOptions.InternalCall), DispId(27)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern bool IsAuthenticated { [MethodImpl(MethodImplOptions.InternalCall), DispId(29)] get; }
+        public virtual extern uint SeatCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(33)] get; }
+        public virtual extern string HostId { [MethodImpl(MethodImplOptions.InternalCall), DispId(36)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string HostUrl { [MethodImpl(MethodImplOptions.InternalCall), DispId(37)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(37)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string HostName { [MethodImpl(MethodImplOptions.InternalCall), DispId(38)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(38)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern bool Paused { [MethodImpl(MethodImplOptions.InternalCall), DispId(40)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(40)] [param: In] set; }
+        public virtual extern bool Offline { [MethodImpl(MethodImplOptions.InternalCall), DispId(41)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(41)] [param: In] set; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(49)]
+        public virtual extern bool AuthenticateNewSeats([In, MarshalAs(UnmanagedType.BStr)] string Id);
+        public virtual extern event _IOBHMasterEvents_ServiceShutdownEventHandler ServiceShutdown;
     }
 
     /// <summary>
@@ -245,6 +149,23 @@ namespace VelneVik
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EF952671-2097-4619-8BB7-AD13FCF0147B"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class UserClass : IUser, User
     {
+        public virtual extern bool IsValid { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+        public virtual extern string Id { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string FriendlyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern System.DateTime CreationDate { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern UserType UserType { [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] [param: In] set; }
+        public virtual extern string SyncGroupId { [MethodImpl(MethodImplOptions.InternalCall), DispId(7)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(7)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string AccessId { [MethodImpl(MethodImplOptions.InternalCall), DispId(8)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(8)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern ulong StorageLimit { [MethodImpl(MethodImplOptions.InternalCall), DispId(9)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(9)] [param: In] set; }
+        public virtual extern ulong StorageAvailable { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] get; }
+        public virtual extern ulong StorageUsed { [MethodImpl(MethodImplOptions.InternalCall), DispId(11)] get; }
+        public virtual extern ulong BandwidthLimit { [MethodImpl(MethodImplOptions.InternalCall), DispId(12)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(12)] [param: In] set; }
+        public virtual extern ulong BandwidthAvailable { [MethodImpl(MethodImplOptions.InternalCall), DispId(13)] get; }
+        public virtual extern ulong BandwidthUsed { [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] get; }
+        public virtual extern string StorageFolder { [MethodImpl(MethodImplOptions.InternalCall), DispId(15)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(15)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern TimeframeLimit BandwidthCycle { [MethodImpl(MethodImplOptions.InternalCall), DispId(16)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(16)] [param: In] set; }
+        public virtual extern bool ManuallyPaused { [MethodImpl(MethodImplOptions.InternalCall), DispId(17)] [param: In] set; }
         /// <summary>
         /// UserClass DispIds start at 20 (0x14). They are independent of the PELTEFENMasterClass
         /// numbers, which happen to overlap.
@@ -268,37 +189,26 @@ namespace VelneVik
         public virtual extern void SaveSettings();
     }
 
-    /// <summary>
-    /// TL_Unknown is 0. TL_Day, TL_Week and TL_Month follow as 1, 2 and 3 in declaration order.
-    /// </summary>
-    [Guid("1595BD7C-B774-4775-B5BA-AEF43C647B69")]
-    public enum TimeframeLimit
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("B414AB2E-2D1A-40F7-A721-8F1A1649AA0D"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class SyncGroupClass : SyncGroup
     {
-        TL_Unknown,
-        TL_Day,
-        TL_Week,
-        TL_Month
+        public virtual extern string Id { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string FriendlyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string StorageFolder { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    /// <summary>
-    /// This uses the same 0x10c0 dual, dispatchable and non-extensible flags as IOBHMaster, so the
-    /// vtable order below must match the native interface.
-    /// </summary>
-    [ComImport, Guid("65F976FE-AD05-4799-969C-C24BBA1EC66F"), TypeLibType((short) 0x10c0)]
-    public interface IUser
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("CE554008-1BD4-4E8C-9C56-79CC33665CFF"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class EventNotificationClass : EventNotification
     {
-        [DispId(20)]
-        void GetPhysicalStorageStats(out ulong TotalBytes, out ulong UsedBytes);
-        [DispId(0x15)]
-        ulong GetBandwidthUsageForMonth([In] uint MonthsAgo);
-        [DispId(0x16)]
-        ulong GetStorageUsageForMonth([In] uint MonthsAgo);
-        [DispId(0x17)]
-        void ForceCancel();
-        [DispId(0x18)]
+        public virtual extern bool IsValid { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+        public virtual extern string Id { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern EventNotificationType Type { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; }
+        public virtual extern System.DateTime Date { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] get; }
+        public virtual extern EventNotificationId EventId { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        string BuildStorageDeviceConfigurationFile([In, MarshalAs(UnmanagedType.BStr)] string TargetPath);
-        [DispId(0x19)]
-        void SaveSettings();
+        public virtual extern string GetStringAtIndex([In] uint Index);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
+        public virtual extern int GetIntegerAtIndex([In] uint Index);
     }
 }

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 
 using DraleFen.Resources;
 using DraleFen.Properties;
-using OBHTransferLib;
 
 namespace DraleFen
 {

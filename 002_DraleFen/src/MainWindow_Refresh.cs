@@ -191,9 +191,9 @@ namespace DraleFen
                                 if (!res) doAdd = true;
                             }
 
-                            // Only OBH_UT_DEFAULT users are listed. Other types are skipped and
+                            // Only UT_Archive users are listed. Other types are skipped and
                             // never enter GuidList, so every incremental pass examines them again.
-                            if (doAdd && (u.UserType == VelneVik.USER_TYPE.OBH_UT_DEFAULT))
+                            if (doAdd && (u.UserType == VelneVik.UserType.UT_Archive))
                             {
                                 UserDataObject ud = new UserDataObject ();
 

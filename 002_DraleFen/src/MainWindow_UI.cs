@@ -43,7 +43,7 @@ namespace DraleFen
         /// ############################
         /// # Private member variables #
         /// ############################
-        private VelneVik.OBHMaster mOBH = null;
+        private VelneVik.PELTEFENMaster mOBH = null;
         private System.Timers.Timer mperiodicTimer = null;
         private uint mCurrentUserIndex = 0; // currently displayed user in main window
         /// <summary>
@@ -61,6 +61,55 @@ namespace DraleFen
         private ObservableCollection<HistoryDataObject> mHistoryCollection = null;
         private ObservableCollection<SyncGroupDataObject> mSyncGroupCollection = null;
 
+        /// ###############
+        /// # Constructor #
+        /// ###############
+
+        /// <summary>
+        /// MainWindow
+        /// </summary>
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            // Restores the geometry SaveWindowSizeAndPosition stored, and the colour settings.
+            this.Top = DraleFen.Properties.Settings.Default.MainWindowTop;
+            this.Left = DraleFen.Properties.Settings.Default.MainWindowLeft;
+            this.Height = DraleFen.Properties.Settings.Default.MainWindowHeight;
+            this.Width = DraleFen.Properties.Settings.Default.MainWindowWidth;
+
+            System.Windows.Media.BrushConverter converter = new System.Windows.Media.BrushConverter();
+            System.Windows.Media.Brush listBrush = (System.Windows.Media.Brush) converter.ConvertFromString (DraleFen.Properties.Settings.Default.ColorListBox);
+            this.listView_history.Background = listBrush;
+            this.listView_users.Background = listBrush;
+            this.listView_syncgroups.Background = listBrush;
+            this.grid_homeInfo.Background = (System.Windows.Media.Brush) converter.ConvertFromString (DraleFen.Properties.Settings.Default.ColorStorageBackground);
+            this.Background = (System.Windows.Media.Brush) converter.ConvertFromString (DraleFen.Properties.Settings.Default.ColorCommonBackground);
+
+            // COM activation of the master service.
+            this.mOBH = new VelneVik.PELTEFENMaster ();
+
+            Utility.Common = this;
+            Utility.ProductShortName = this.mOBH.GetProductInfo (ProductInfo.PI_Short_Name);
+            Utility.ProductLongName = this.mOBH.GetProductInfo (ProductInfo.PI_Full_Name);
+            Utility.ProductVersion = this.mOBH.GetProductInfo (ProductInfo.PI_Version_Number);
+            Utility.ProductPurchaseUrl = this.mOBH.GetProductInfo (ProductInfo.PI_Purchase_Url);
+
+            this.mHistoryCollection = new ObservableCollection<HistoryDataObject> ();
+            this.mUserCollection = new ObservableCollection<UserDataObject> ();
+            this.mSyncGroupCollection = new ObservableCollection<SyncGroupDataObject> ();
+            this.listView_history.ItemsSource = this.mHistoryCollection;
+            this.listView_users.ItemsSource = this.mUserCollection;
+            this.listView_syncgroups.ItemsSource = this.mSyncGroupCollection;
+
+            this.mOBH.ServiceShutdown += HandleServiceShutdown;
+
+            this.mperiodicTimer = new System.Timers.Timer (MainWindow.mTimerNormalView);
+            this.mperiodicTimer.Elapsed += OnTimedEvent;
+            this.mbDisplayFullStatus = true;
+            this.mperiodicTimer.Enabled = true;
+        }
+
         /// ####################################
         /// # Common Interface implementations #
         /// ####################################
@@ -68,6 +117,7 @@ namespace DraleFen
         public ObservableCollection<HistoryDataObject> HistoryCollection { get { return mHistoryCollection; }}
         public ObservableCollection<SyncGroupDataObject> SyncGroupCollection { get { return mSyncGroupCollection; }}
         public VelneVik.IOBHMaster OBHMaster { get { return this.mOBH; } }
+        public VelneVik.IOBHMaster PELTEFENMaster { get { return this.mOBH; } }
 
         public string TargetDiagnosticPath { get { return System.Environment.GetFolderPath (Environment.SpecialFolder.Desktop); } }
 

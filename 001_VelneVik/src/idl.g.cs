@@ -210,13 +210,4 @@ namespace VelneVik
         TL_Week,
         TL_Month
     }
-
-    [Guid("CB42D91F-7B7C-4AEB-A09F-A75414042E05")]
-    public enum UserType
-    {
-        UT_Archive,
-        UT_Sync
-    }
-
-    public delegate void _IOBHMasterEvents_ServiceShutdownEventHandler();
 }

@@ -1,0 +1,59 @@
+// Stand-in for the master service on machines without COM: a managed EventNotificationClass in
+// place of the COM coclass. The master keeps its history as these, and the history search copies
+// one into the object the program passes in.
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace VelneVik
+{
+    [DataContract(Namespace = "")]
+    public class EventNotificationClass : EventNotification
+    {
+        [DataMember] public bool IsValid { get; private set; }
+        [DataMember] public string Id { get; private set; } = "";
+        [DataMember] public EventNotificationType Type { get; private set; }
+        [DataMember] public DateTime Date { get; private set; }
+        [DataMember] public EventNotificationId EventId { get; private set; }
+        [DataMember] private List<string> mStrings = new List<string>();
+        [DataMember] private List<int> mIntegers = new List<int>();
+
+        public EventNotificationClass()
+        {
+        }
+
+        internal EventNotificationClass(EventNotificationId eventId, EventNotificationType type, int[] integers)
+        {
+            IsValid = true;
+            Id = Guid.NewGuid().ToString();
+            Type = type;
+            Date = DateTime.Now;
+            EventId = eventId;
+            mIntegers.AddRange(integers);
+        }
+
+        /// <summary>
+        /// Takes the values of another event; null leaves this one invalid.
+        /// </summary>
+        internal void CopyFrom(EventNotificationClass other)
+        {
+            IsValid = other != null;
+            Id = (other != null) ? other.Id : "";
+            Type = (other != null) ? other.Type : EventNotificationType.ENT_None;
+            Date = (other != null) ? other.Date : DateTime.MinValue;
+            EventId = (other != null) ? other.EventId : EventNotificationId.ENID_Startup;
+            mStrings = (other != null) ? other.mStrings : new List<string>();
+            mIntegers = (other != null) ? other.mIntegers : new List<int>();
+        }
+
+        public string GetStringAtIndex(uint Index)
+        {
+            return Index < mStrings.Count ? mStrings[(int)Index] : "";
+        }
+
+        public int GetIntegerAtIndex(uint Index)
+        {
+            return Index < mIntegers.Count ? mIntegers[(int)Index] : 0;
+        }
+    }
+}
