@@ -167,8 +167,8 @@ namespace VelneVik
         public virtual extern TimeframeLimit BandwidthCycle { [MethodImpl(MethodImplOptions.InternalCall), DispId(16)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(16)] [param: In] set; }
         public virtual extern bool ManuallyPaused { [MethodImpl(MethodImplOptions.InternalCall), DispId(17)] [param: In] set; }
         /// <summary>
-        /// UserClass DispIds start at 20 (0x14). They are independent of the PELTEFENMasterClass
-        /// numbers, which happen to overlap.
+        /// UserClass method DispIds start at 20 (0x14), after the properties' 1 to 17. They are
+        /// independent of the PELTEFENMasterClass numbers, which happen to overlap.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(20)]
         public virtual extern void GetPhysicalStorageStats(out ulong TotalBytes, out ulong UsedBytes);

@@ -104,7 +104,8 @@ namespace VelneVik
         }
 
         /// <summary>
-        /// While diagnostics are on, each call is written to the log in the data folder.
+        /// While diagnostics are on, each call that changes or does something (not the reads) is
+        /// written to the log in the data folder.
         /// </summary>
         private void Log([CallerMemberName] string call = "")
         {
@@ -218,7 +219,6 @@ namespace VelneVik
 
         public string GetProductInfo(ProductInfo ProdInfo)
         {
-            Log();
             switch (ProdInfo)
             {
                 case ProductInfo.PI_Full_Name:

@@ -83,6 +83,10 @@ namespace DraleFen.Tests
             return caption + ": " + text;
         }
 
+        /// <summary>
+        /// Answers the message box on top. Under Mono a message box is a form, MessageBoxForm,
+        /// that keeps its text in msgbox_text.
+        /// </summary>
         public Driver Answer(DialogResult answer)
         {
             mSteps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f =>
