@@ -33,17 +33,20 @@ namespace VelneVik
         }
 
         /// <summary>
-        /// Takes the values of another event; null leaves this one invalid.
+        /// Takes the values of another event; null marks this one invalid, the end of a search.
         /// </summary>
         internal void CopyFrom(EventNotificationClass other)
         {
             IsValid = other != null;
-            Id = (other != null) ? other.Id : "";
-            Type = (other != null) ? other.Type : EventNotificationType.ENT_None;
-            Date = (other != null) ? other.Date : DateTime.MinValue;
-            EventId = (other != null) ? other.EventId : EventNotificationId.ENID_Startup;
-            mStrings = (other != null) ? other.mStrings : new List<string>();
-            mIntegers = (other != null) ? other.mIntegers : new List<int>();
+            if (other != null)
+            {
+                Id = other.Id;
+                Type = other.Type;
+                Date = other.Date;
+                EventId = other.EventId;
+                mStrings = other.mStrings;
+                mIntegers = other.mIntegers;
+            }
         }
 
         public string GetStringAtIndex(uint Index)
