@@ -1,8 +1,12 @@
 // Stand-in for the master service on machines without COM. The real PELTEFENMasterClass is a COM
 // coclass of the native storage host service, which is not part of this project; this managed class
 // of the same name does the service's work for what the program calls. Its state lives in a data
-// folder (VELNEVIK_DATA, else VelneVik under the local application data folder): FlushSettings and
-// User.SaveSettings write it, and a new master reads it. The licence check always refuses.
+// folder (VELNEVIK_DATA, else VelneVik under the local application data folder): each call that
+// changes the service's own data (users, sync groups, history, event flags, IP filter, paused or
+// offline) writes it at once, as does User.SaveSettings; the host settings wait for FlushSettings. A
+// new master reads it. The update server is a file in the same folder, latest.txt: the latest
+// release's version on its first line, its download link on the second. The licence check always
+// refuses.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -84,6 +88,7 @@ namespace VelneVik
 
         private static string StateFile { get { return Path.Combine(DataFolder, "master.xml"); } }
         private static string LogFile { get { return Path.Combine(DataFolder, "diagnostics.log"); } }
+        private static string LatestFile { get { return Path.Combine(DataFolder, "latest.txt"); } }
 
         /// <summary>
         /// The service's saved state, null when it has never run in this data folder.
@@ -176,6 +181,7 @@ namespace VelneVik
                     mState.Paused = value;
                     AddEvent(value ? EventNotificationId.ENID_ServicePaused : EventNotificationId.ENID_ServiceResumed,
                         value ? EventNotificationType.ENT_Warning : EventNotificationType.ENT_Information);
+                    Save();
                 }
             }
         }
@@ -194,6 +200,7 @@ namespace VelneVik
                         AddEvent(EventNotificationId.ENID_ServiceOffline, EventNotificationType.ENT_Warning, 0);
                     else
                         AddEvent(EventNotificationId.ENID_ServiceResumed, EventNotificationType.ENT_Information);
+                    Save();
                 }
             }
         }
@@ -213,8 +220,17 @@ namespace VelneVik
 
         public void IsNewVersionAvailable(ref string Ver, ref string Http)
         {
-            // There is no update server here, so no newer version is ever reported.
+            // A release is reported only when latest.txt names a version newer than this one.
             Log();
+            if (File.Exists(LatestFile))
+            {
+                string[] release = File.ReadAllLines(LatestFile);
+                if (new Version(release[0]) > new Version(GetProductInfo(ProductInfo.PI_Version_Number)))
+                {
+                    Ver = release[0];
+                    Http = release[1];
+                }
+            }
         }
 
         public string GetProductInfo(ProductInfo ProdInfo)
@@ -283,14 +299,14 @@ namespace VelneVik
             UserClass user = (UserClass)User;
             user.mMaster = this;
             mState.Users.Add(user);
-            mbNewUserUpdate = true;
+            UserSaved();
         }
 
         public void DeleteUser(User User)
         {
             Log();
             mState.Users.RemoveAll(u => u.Id == User.Id);
-            mbNewUserUpdate = true;
+            UserSaved();
         }
 
         public bool NewUserUpdateAvailable
@@ -319,12 +335,14 @@ namespace VelneVik
         {
             Log();
             mState.SyncGroups.Add((SyncGroupClass)SyncGroup);
+            Save();
         }
 
         public void DeleteSyncGroup(SyncGroup SyncGroup)
         {
             Log();
             mState.SyncGroups.RemoveAll(g => g.Id == SyncGroup.Id);
+            Save();
         }
 
         // History
@@ -355,12 +373,14 @@ namespace VelneVik
         {
             Log();
             mState.History.Clear();
+            Save();
         }
 
         public void ClearHistoryEventId(string EventId)
         {
             Log();
             mState.History.RemoveAll(h => h.Id == EventId);
+            Save();
         }
 
         public bool NewHistoryEventAvailable
@@ -384,6 +404,7 @@ namespace VelneVik
             mState.DisabledEvents.Remove(EventType);
             if (!pVal)
                 mState.DisabledEvents.Add(EventType);
+            Save();
         }
 
         // IP address filter
@@ -427,12 +448,14 @@ namespace VelneVik
         {
             Log();
             mState.IPRanges.Add(new IPRange { Type = FilterType, Start = IPAddressStart, End = IPAddressEnd });
+            Save();
         }
 
         public void RemoveIPFilteredAddressRange(IPFilterType FilterType, string IPAddressStart, string IPAddressEnd)
         {
             Log();
             mState.IPRanges.RemoveAll(r => r.Type == FilterType && r.Start == IPAddressStart && r.End == IPAddressEnd);
+            Save();
         }
 
         // Not called by the program

@@ -81,7 +81,7 @@ namespace DraleFen.Tests
         }
 
         [Fact]
-        public void CheckForUpdate_WithoutNewVersion_SaysUpToDate()
+        public void CheckForUpdate_ReleaseNotNewer_SaysUpToDate()
         {
             using (TestCommon common = new TestCommon())
             using (Driver driver = new Driver()
@@ -89,6 +89,7 @@ namespace DraleFen.Tests
                 .Answer(DialogResult.OK)
                 .On<MoreOptionsDialog>(d => d.Close()))
             {
+                File.WriteAllLines(Path.Combine(common.DataFolder, "latest.txt"), new[] { Utility.ProductVersion, "http://localhost/update" });
                 new MoreOptionsDialog(common).ShowDialog();
                 Assert.Equal(new[] { Driver.Message(R.str_update, R.str_up_to_date) }, driver.Messages);
             }
@@ -111,10 +112,11 @@ namespace DraleFen.Tests
             {
                 common.OBHMaster.set_EventNotificationEnabled(EventNotificationId.ENID_UserLogin, false);
                 new MoreOptionsDialog(common).ShowDialog();
-                Assert.False(common.OBHMaster.get_EventNotificationEnabled(EventNotificationId.ENID_ServiceOffline));
-                Assert.False(common.OBHMaster.get_EventNotificationEnabled(EventNotificationId.ENID_ServiceResumed));
-                Assert.False(common.OBHMaster.get_EventNotificationEnabled(EventNotificationId.ENID_UserLogin));
-                Assert.True(common.OBHMaster.get_EventNotificationEnabled(EventNotificationId.ENID_Startup));
+                PELTEFENMaster master = new PELTEFENMaster();
+                Assert.False(master.get_EventNotificationEnabled(EventNotificationId.ENID_ServiceOffline));
+                Assert.False(master.get_EventNotificationEnabled(EventNotificationId.ENID_ServiceResumed));
+                Assert.False(master.get_EventNotificationEnabled(EventNotificationId.ENID_UserLogin));
+                Assert.True(master.get_EventNotificationEnabled(EventNotificationId.ENID_Startup));
             }
         }
 
@@ -158,20 +160,21 @@ namespace DraleFen.Tests
         }
 
         [Fact]
-        public void UpdateAvailable_ShowsTheVersionAndOpensTheLink()
+        public void CheckForUpdate_NewerRelease_ShowsTheVersionAndDownloadOpensTheLink()
         {
             using (TestCommon common = new TestCommon())
-            using (Driver driver = new Driver().On<UpdateSoftwareDialog>(d =>
+            using (Driver driver = new Driver()
+                .On<MoreOptionsDialog>(d => Ui.Link(d, "linkLabel_checkForNewVersion"))
+                .On<UpdateSoftwareDialog>(d =>
+                {
+                    Assert.Equal(string.Format(R.str_upgrade_available, "2.5"), Ui.Get<TextBox>(d, "textBox_upgradeAvailable").Text);
+                    Ui.Link(d, "linkLabel_Download");
+                    Ui.Click(d, "button_upgradeExit");
+                })
+                .On<MoreOptionsDialog>(d => d.Close()))
             {
-                Assert.Equal(string.Format(R.str_upgrade_available, "2.5"), Ui.Get<TextBox>(d, "textBox_upgradeAvailable").Text);
-                Ui.Link(d, "linkLabel_Download");
-                Ui.Click(d, "button_upgradeExit");
-            }))
-            {
-                UpdateSoftwareDialog dialog = new UpdateSoftwareDialog(common);
-                dialog.SetLink("http://localhost/update");
-                dialog.SetVersion("2.5");
-                dialog.ShowDialog();
+                File.WriteAllLines(Path.Combine(common.DataFolder, "latest.txt"), new[] { "2.5", "http://localhost/update" });
+                new MoreOptionsDialog(common).ShowDialog();
                 Assert.Equal(new[] { "http://localhost/update" }, common.OpenedUrls);
             }
         }

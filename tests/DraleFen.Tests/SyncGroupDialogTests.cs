@@ -102,8 +102,9 @@ namespace DraleFen.Tests
                 User bob = AddSyncUser(common, group, "bob");
                 new EditSyncGroupDialog(common, group).ShowDialog();
 
-                Assert.Null(common.OBHMaster.GetUserWithId(bob.Id));
-                Assert.Equal("dave", common.OBHMaster.GetUserAtIndex(0).FriendlyName);
+                PELTEFENMaster master = new PELTEFENMaster();
+                Assert.Null(master.GetUserWithId(bob.Id));
+                Assert.Equal("dave", master.GetUserAtIndex(0).FriendlyName);
             }
         }
 
@@ -138,7 +139,7 @@ namespace DraleFen.Tests
                     Driver.Message(R.str_warning, string.Format(R.str_verify_delete_user, "bob")),
                     Driver.Message(R.str_warning, string.Format(R.str_verify_delete_sync_group, "Team")) }, driver.Messages);
                 Assert.True(dialog.WasGroupUpdated);
-                Assert.Null(common.OBHMaster.GetSyncGroupAtIndex(0));
+                Assert.Null(new PELTEFENMaster().GetSyncGroupAtIndex(0));
             }
         }
 

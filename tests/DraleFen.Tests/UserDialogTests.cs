@@ -144,7 +144,7 @@ namespace DraleFen.Tests
 
                 Assert.Equal(new[] { Driver.Message(R.str_warning, string.Format(R.str_verify_delete_user, "alice")) }, driver.Messages);
                 Assert.True(dialog.WasUserObjectDeleted);
-                Assert.Null(common.OBHMaster.GetUserWithId(user.Id));
+                Assert.Null(new PELTEFENMaster().GetUserWithId(user.Id));
             }
         }
 
