@@ -118,12 +118,11 @@ namespace DraleFen
 
         private void button_selectStorageFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog f = new FolderBrowserDialog();
-
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                textBox_storageFolder.Text = f.SelectedPath;
-            }
+            using (FolderBrowserDialog f = new FolderBrowserDialog())
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    textBox_storageFolder.Text = f.SelectedPath;
+                }
         }
     }
 }

@@ -177,8 +177,8 @@ namespace DraleFen
 		private void pumpImportNotifications()
 	    {
 		    DataImportNotification notification = null;
-		    // Drains the queue until it is empty. An invalid notification is discarded and ends
-		    // this pass, and the rest are read on the next tick.
+		    // Drains the queue until it is empty. An invalid notification is discarded and the
+		    // rest are still read, as the final pass has no next tick.
 		    for ( ; ; )
 		    {
 			    notification = mImportData.PopNextImportNotification();
@@ -186,7 +186,7 @@ namespace DraleFen
 			    if ( notification == null )
 				    break;
 			    if ( !notification.IsValid )
-				    return;
+				    continue;
 
 			    listBox_importStatus.Items.Insert(0, Utility.FormatDataImportString(notification));
 
@@ -211,7 +211,7 @@ namespace DraleFen
 			    pumpImportNotifications();
 
 			    listView_importableDevices.Enabled = true;
-			    listView_importableDevices.Items[0].Selected = false;
+			    listView_importableDevices.SelectedItems.Clear();
 			    button_runImport.Enabled = false;
 
 			    mbRunning = false;
@@ -314,6 +314,7 @@ namespace DraleFen
 			// button_runImport
 			//
 			this.button_runImport.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+			this.button_runImport.Enabled = false;
 			this.button_runImport.Location = new System.Drawing.Point(364, 175);
 			this.button_runImport.Name = "button_runImport";
 			this.button_runImport.Size = new System.Drawing.Size(108, 23);

@@ -137,11 +137,12 @@ namespace DraleFen {
 		}
 
 		private void button_addSyncUser_Click(object sender, EventArgs e) {
-			SyncUserSettingsDialog dlg = new SyncUserSettingsDialog(mCommon, mGroup);
-			dlg.ShowDialog();
-			if (dlg.WasUserObjectUpdated) {
-				updateUserList();
-				mbEdited = true;
+			using (SyncUserSettingsDialog dlg = new SyncUserSettingsDialog(mCommon, mGroup)) {
+				dlg.ShowDialog();
+				if (dlg.WasUserObjectUpdated) {
+					updateUserList();
+					mbEdited = true;
+				}
 			}
 		}
 
@@ -184,12 +185,13 @@ namespace DraleFen {
 			if (null != item) {
 				User user = mCommon.OBHMaster.GetUserWithId(item.Tag.ToString());
 				if (null != user) {
-					SyncUserSettingsDialog dlg = new SyncUserSettingsDialog(mCommon, mGroup);
-					dlg.UserObject = user;
-					dlg.ShowDialog();
-					if (dlg.WasUserObjectUpdated) {
-						updateUserList();
-						mbEdited = true;
+					using (SyncUserSettingsDialog dlg = new SyncUserSettingsDialog(mCommon, mGroup)) {
+						dlg.UserObject = user;
+						dlg.ShowDialog();
+						if (dlg.WasUserObjectUpdated) {
+							updateUserList();
+							mbEdited = true;
+						}
 					}
 				}
 			}

@@ -192,6 +192,8 @@ namespace DraleFen
 		   // 230.
 		   mcx = (( upperLeft.X + lowerRight.X) / 2 ) - (Size.Width / 2);
 		   mcy = (( upperLeft.Y + lowerRight.Y) / 2 ) - (Size.Height / 2);
+		   StartPosition = FormStartPosition.Manual;
+		   Location = new Point(mcx, mcy);
 		}
 
 	public EventMonitorDialog(ICommonAccess Common)

@@ -50,65 +50,70 @@ namespace DraleFen
 
                         VelneVik.EventNotification e = new VelneVik.EventNotification();
 
-                        // The search handle is closed only on the normal path below. An exception
-                        // inside the loop goes to the empty catch instead.
+                        // The search handle is closed in the finally below, also when the loop
+                        // throws into the empty catch.
                         long eventSearchHandle = this.mOBH.OpenHistoryEventSearch();
 
-                        while (true)
+                        try
                         {
-                            this.mOBH.GetNextHistoryEvent (eventSearchHandle, e);
-                            // An invalid event marks the end of the search, not a skippable entry.
-                            if (!e.IsValid)
-                                break;
-
-                            bool doAdd = false;
-
-                            if (bForce)
-                                doAdd = true;
-
-                            else
+                            while (true)
                             {
-                                // Incremental refresh adds only events whose Id has not been seen
-                                // before. Earlier events stay as they are.
-                                bool res = HistoryDataObject.GuidList.ContainsKey (e.Id);
-                                if (!res) doAdd = true;
-                            }
+                                this.mOBH.GetNextHistoryEvent (eventSearchHandle, e);
+                                // An invalid event marks the end of the search, not a skippable entry.
+                                if (!e.IsValid)
+                                    break;
 
-                            if (doAdd)
-                            {
-                                HistoryDataObject hd = new HistoryDataObject ();
+                                bool doAdd = false;
 
-                                hd.Description = Utility.getEventString (e, true);
-                                hd.Type = Utility.getEventTypeString (e.Type);
-                                hd.Date = e.Date;
-                                hd.Guid = e.Id;
-                                // Inserting at index 0 keeps the newest event at the top, so the
-                                // last item is always the oldest.
-                                this.mHistoryCollection.Insert (0, hd);
+                                if (bForce)
+                                    doAdd = true;
 
-                                // SortedList.Add throws on a duplicate key. The catch would then
-                                // end the whole refresh.
-                                HistoryDataObject.GuidList.Add (e.Id, true);
-
-                                this.button_delete_all_history.IsEnabled = true;
-                                this.listView_history.SelectedIndex = 0;
-
-                                HistoryDataObject ud;
-                                // Trims to mMaxHistoryLimit (100) by dropping the oldest entries.
-                                // Each dropped event is also cleared on the server and removed
-                                // from GuidList, so it is not fetched and re-added on the next
-                                // pass.
-                                while (this.mHistoryCollection.Count > MainWindow.mMaxHistoryLimit)
+                                else
                                 {
-                                    ud = this.mHistoryCollection[this.mHistoryCollection.Count - 1];
-                                    this.mOBH.ClearHistoryEventId (ud.Guid);
-                                    HistoryDataObject.GuidList.Remove (ud.Guid);
-                                    this.mHistoryCollection.Remove (ud);
+                                    // Incremental refresh adds only events whose Id has not been seen
+                                    // before. Earlier events stay as they are.
+                                    bool res = HistoryDataObject.GuidList.ContainsKey (e.Id);
+                                    if (!res) doAdd = true;
+                                }
+
+                                if (doAdd)
+                                {
+                                    HistoryDataObject hd = new HistoryDataObject ();
+
+                                    hd.Description = Utility.getEventString (e, true);
+                                    hd.Type = Utility.getEventTypeString (e.Type);
+                                    hd.Date = e.Date;
+                                    hd.Guid = e.Id;
+                                    // Inserting at index 0 keeps the newest event at the top, so the
+                                    // last item is always the oldest.
+                                    this.mHistoryCollection.Insert (0, hd);
+
+                                    // SortedList.Add throws on a duplicate key. The catch would then
+                                    // end the whole refresh.
+                                    HistoryDataObject.GuidList.Add (e.Id, true);
+
+                                    this.button_delete_all_history.IsEnabled = true;
+                                    this.listView_history.SelectedIndex = 0;
+
+                                    HistoryDataObject ud;
+                                    // Trims to mMaxHistoryLimit (100) by dropping the oldest entries.
+                                    // Each dropped event is also cleared on the server and removed
+                                    // from GuidList, so it is not fetched and re-added on the next
+                                    // pass.
+                                    while (this.mHistoryCollection.Count > MainWindow.mMaxHistoryLimit)
+                                    {
+                                        ud = this.mHistoryCollection[this.mHistoryCollection.Count - 1];
+                                        this.mOBH.ClearHistoryEventId (ud.Guid);
+                                        HistoryDataObject.GuidList.Remove (ud.Guid);
+                                        this.mHistoryCollection.Remove (ud);
+                                    }
                                 }
                             }
                         }
-
-                        this.mOBH.CloseHistoryEventSearch (eventSearchHandle);
+                        finally
+                        {
+                            this.mOBH.CloseHistoryEventSearch (eventSearchHandle);
+                        }
 
                         this.button_delete_all_history.IsEnabled =
                             (this.mHistoryCollection.Count == 0) ?

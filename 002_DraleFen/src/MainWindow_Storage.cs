@@ -65,7 +65,9 @@ namespace DraleFen
                 myPathFigure.IsClosed = true;
 
                 double radius = 62.5;
-                double degrees = pc * 360;
+                // A full circle would end the arc where it starts, and WPF draws no arc between
+                // equal points, so a full (or overfull) pie stops just short of 360°.
+                double degrees = Math.Min (pc * 360, 359.99);
 
                 LineSegment myLineSegment = new LineSegment (new Point (radius, 0), true);
                 ArcSegment myArcSegment = new ArcSegment ();

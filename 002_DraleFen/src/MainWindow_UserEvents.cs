@@ -479,8 +479,8 @@ namespace DraleFen
                         (u.StorageLimit == 0) ? DraleFen.Resources.ProductResources.str_none : Utility.FormatSize (u.StorageLimit),
                         Utility.FormatSize (u.StorageAvailable), 
                         Utility.FormatSize (u.StorageUsed),
-                        (u.BandwidthLimit == 0) ? DraleFen.Resources.ProductResources.str_none : Utility.FormatRate (u.BandwidthLimit),
-                        (u.BandwidthLimit == 0) ? DraleFen.Resources.ProductResources.str_not_applicable : Utility.FormatRate (u.BandwidthAvailable), 
+                        (u.BandwidthLimit == 0) ? DraleFen.Resources.ProductResources.str_none : Utility.FormatSize (u.BandwidthLimit),
+                        (u.BandwidthLimit == 0) ? DraleFen.Resources.ProductResources.str_not_applicable : Utility.FormatSize (u.BandwidthAvailable), 
                         Utility.FormatSize (u.BandwidthUsed),
                         u.StorageFolder)
                     );

@@ -375,12 +375,13 @@ namespace DraleFen
             string strLink = "";
             try
             {
-                // Any exception from the check is swallowed and leaves strLink empty, so a failed
-                // check falls through to the "up to date" message below.
+                // A failed check shows its error rather than the "up to date" message below.
                 _Parent.PELTEFENMaster.IsNewVersionAvailable(ref strCheckVersion, ref strLink);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBoxEx.Show(this, ex.Message, DraleFen.Resources.ProductResources.str_error);
+                return;
             }
 
             // Check it was OK
@@ -392,11 +393,13 @@ namespace DraleFen
             }
 
             // Show the dialog to allow the user to manually update the software, if that is what they want...
-            var dlg = new UpdateSoftwareDialog(_Parent);
-            // Link and version come from the same IsNewVersionAvailable call above.
-            dlg.SetLink(strLink);
-            dlg.SetVersion(strCheckVersion);
-            dlg.ShowDialog();
+            using (var dlg = new UpdateSoftwareDialog(_Parent))
+            {
+                // Link and version come from the same IsNewVersionAvailable call above.
+                dlg.SetLink(strLink);
+                dlg.SetVersion(strCheckVersion);
+                dlg.ShowDialog();
+            }
         }
 
 
@@ -415,8 +418,8 @@ namespace DraleFen
         private void linkLabel_about_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Show the about dialog
-            AboutBoxDialog dlgSet = new AboutBoxDialog(_Parent);
-            dlgSet.ShowDialog();
+            using (AboutBoxDialog dlgSet = new AboutBoxDialog(_Parent))
+                dlgSet.ShowDialog();
         }
 
         // Exit the dialog
@@ -457,24 +460,24 @@ namespace DraleFen
         private void linkLabel_eventLimit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Show the event limit dialog to let the user modify the limit
-            EventMonitorDialog dlg = new EventMonitorDialog(_Parent);
-            dlg.ShowDialog();
+            using (EventMonitorDialog dlg = new EventMonitorDialog(_Parent))
+                dlg.ShowDialog();
         }
 
         // User wants to edit the IP Address filter
         private void linkLabel_filterIPAddress_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Show the IP Address dialog to edit it
-            IPAddressFilterDialog dlg = new IPAddressFilterDialog(_Parent);
-            dlg.ShowDialog();
+            using (IPAddressFilterDialog dlg = new IPAddressFilterDialog(_Parent))
+                dlg.ShowDialog();
         }
 
         // Use wants to activate the order ID
         private void linkLabel_activateOrderId_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Show a login dialog
-            LoginDialog dlg = new LoginDialog(_Parent);
-            dlg.ShowDialog();
+            using (LoginDialog dlg = new LoginDialog(_Parent))
+                dlg.ShowDialog();
         }
     }
 }

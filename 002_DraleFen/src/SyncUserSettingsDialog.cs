@@ -110,8 +110,8 @@ namespace DraleFen
                     DialogResult dr = MessageBoxEx.Show(this, DraleFen.Resources.ProductResources.str_maximum_users, DraleFen.Resources.ProductResources.str_error, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if( dr == DialogResult.Yes )
                     {                
-                        LoginDialog loginDialog = new LoginDialog(mCommon);
-                        loginDialog.ShowDialog();
+                        using (LoginDialog loginDialog = new LoginDialog(mCommon))
+                            loginDialog.ShowDialog();
                         // Logging in may change the seat limit. This call re-applies the enabled
                         // state itself, so its return value is not needed here.
                         verifyNewUserCanBeCreated();
@@ -180,7 +180,7 @@ namespace DraleFen
                 MessageBoxEx.Show(this, DraleFen.Resources.ProductResources.str_invalid_accessid,DraleFen.Resources.ProductResources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bCanSave = false;
             }
-            else if ( textBox_accessId.Text.Length == 0 )
+            else if ( textBox_userDescription.Text.Length == 0 )
             {
                 MessageBoxEx.Show(this, DraleFen.Resources.ProductResources.str_invalid_description, DraleFen.Resources.ProductResources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bCanSave = false;
@@ -309,11 +309,11 @@ namespace DraleFen
 
         private void button_browseConfigFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
-            if( fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-            {
-                textBox_configFolder.Text = fbd.SelectedPath;
-            }
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+                if( fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    textBox_configFolder.Text = fbd.SelectedPath;
+                }
         }
 
         private void button_cancel_Click(object sender, EventArgs e)

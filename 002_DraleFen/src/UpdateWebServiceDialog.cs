@@ -33,15 +33,15 @@ namespace DraleFen {
             InitializeComponent();
             try {
                 // first get running state if iis
-                ServiceController sc = new ServiceController("W3SVC");
-                if (sc != null) {
-                    if (sc.Status.Equals(ServiceControllerStatus.Stopped) || sc.Status.Equals(ServiceControllerStatus.StopPending)) {
-                        mbIISRunning = false;
+                using (ServiceController sc = new ServiceController("W3SVC"))
+                    if (sc != null) {
+                        if (sc.Status.Equals(ServiceControllerStatus.Stopped) || sc.Status.Equals(ServiceControllerStatus.StopPending)) {
+                            mbIISRunning = false;
+                        }
+                        else {
+                            mbIISRunning = true;
+                        }
                     }
-                    else {
-                        mbIISRunning = true;
-                    }
-                }
 
 
                 // get default server and application
@@ -149,6 +149,11 @@ namespace DraleFen {
         }
 
         private void backgroundWorkerUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            // an error thrown outside the update's own try ends the work here
+            if (e.Error != null) {
+                updateStatus(string.Format("ERROR: {0}", e.Error.Message));
+                updateStatus(string.Format("The web service update to version {0} failed", PELTEFEN_VERSION));
+            }
             button_exit.Enabled = true;
         }
 
@@ -167,7 +172,7 @@ namespace DraleFen {
                 pool = mServerManager.ApplicationPools.Add(PELTEFEN_POOLNAME);
             }
 
-            if (pool != null && mDefaultSiteName != null) {
+            if (pool != null && mDefaultSite != null) {
 
                 // create folder
                 string applicationfolder = "\\" + PELTEFEN_WEBFOLDER;

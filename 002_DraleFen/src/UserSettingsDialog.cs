@@ -971,11 +971,11 @@ namespace DraleFen
 
         private void button_browseConfigFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog Dlg = new FolderBrowserDialog();
-            if (Dlg.ShowDialog() == DialogResult.OK)
-            {
-                this.textBox_configFolder.Text = Dlg.SelectedPath;
-            }
+            using (FolderBrowserDialog Dlg = new FolderBrowserDialog())
+                if (Dlg.ShowDialog() == DialogResult.OK)
+                {
+                    this.textBox_configFolder.Text = Dlg.SelectedPath;
+                }
         }
 
         // Close the dialog.
@@ -1119,8 +1119,10 @@ namespace DraleFen
             }
 
             // Letter key codes A to Z cast to 'A' to 'Z', so any letter key passes. Case comes
-            // from the key press itself, not from this check.
-            if (Char.IsLetter(ch) == false && Char.IsNumber(ch) == false)
+            // from the key press itself, not from this check. Punctuation key codes cast to
+            // Latin-1 letters or fraction signs, and the number pad's to lower-case letters, so
+            // only the ranges of letter and digit keys are let through.
+            if ((ch < 'A' || ch > 'Z') && (ch < '0' || ch > '9') && (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9))
             {
                 e.SuppressKeyPress = true;
             }
@@ -1135,11 +1137,11 @@ namespace DraleFen
 
         private void button_selectStorageFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog Dlg = new FolderBrowserDialog();
-            if (Dlg.ShowDialog() == DialogResult.OK)
-            {
-                this.textBox_storageFolder.Text = Dlg.SelectedPath;
-            }
+            using (FolderBrowserDialog Dlg = new FolderBrowserDialog())
+                if (Dlg.ShowDialog() == DialogResult.OK)
+                {
+                    this.textBox_storageFolder.Text = Dlg.SelectedPath;
+                }
         }
     }
 }

@@ -126,9 +126,9 @@ namespace DraleFen
                 textBox_storageAvailable.Text = DraleFen.Utility.FormatSize(mUser.StorageAvailable);
                 textBox_storageUsed.Text = DraleFen.Utility.FormatSize(mUser.StorageUsed);
                 textBox_bandwidthLimit.Text = mUser.BandwidthLimit == 0 ? ProductResources.str_none : DraleFen.Utility.FormatSize(mUser.BandwidthLimit);
-                // Available bandwidth means nothing without a limit. It is a rate, while the other
-                // fields are sizes.
-                textBox_bandwidthAvailable.Text = mUser.BandwidthLimit == 0 ? ProductResources.str_not_applicable : DraleFen.Utility.FormatRate(mUser.BandwidthAvailable);
+                // Available bandwidth means nothing without a limit. Like the limit and the used
+                // amount beside it, it is a size.
+                textBox_bandwidthAvailable.Text = mUser.BandwidthLimit == 0 ? ProductResources.str_not_applicable : DraleFen.Utility.FormatSize(mUser.BandwidthAvailable);
                 textBox_bandwidthUsed.Text = DraleFen.Utility.FormatSize(mUser.BandwidthUsed);
                 {
                     ulong totalSizeInUse, totalSizeDeferredDelete;
@@ -205,17 +205,19 @@ namespace DraleFen
         private void button_editUser_Click(object sender, EventArgs e)
         {
             // Launch editable user dialog
-            UserSettingsDialog UserSettings = new UserSettingsDialog(mCommon);
-            UserSettings.UserObject = mUser;
-            UserSettings.ShowDialog();
-            if( UserSettings.WasUserObjectDeleted )
+            using (UserSettingsDialog UserSettings = new UserSettingsDialog(mCommon))
             {
-                mbUserObjectUpdated = true;
-                Close();
-            }
-            else if (UserSettings.WasUserObjectUpdated)
-            {
-                mbUserObjectUpdated = true;
+                UserSettings.UserObject = mUser;
+                UserSettings.ShowDialog();
+                if( UserSettings.WasUserObjectDeleted )
+                {
+                    mbUserObjectUpdated = true;
+                    Close();
+                }
+                else if (UserSettings.WasUserObjectUpdated)
+                {
+                    mbUserObjectUpdated = true;
+                }
             }
 
             // Display user

@@ -61,6 +61,7 @@ namespace DraleFen.Tests
         private readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> mSteps = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
         private bool mbPending;
         private int mTicks;
+        private Exception mFailure;
 
         /// <summary>"caption: text" of every message box answered, in order.</summary>
         public readonly List<string> Messages = new List<string>();
@@ -111,12 +112,20 @@ namespace DraleFen.Tests
                 return;
             Action<Form> step = mSteps.Dequeue().Item2;
             mbPending = true;
-            top.BeginInvoke((Action)(() => { mbPending = false; step(top); }));
+            // A failed assert in a step would be lost in the message loop: keep it for Dispose.
+            top.BeginInvoke((Action)(() =>
+            {
+                mbPending = false;
+                try { step(top); }
+                catch (Exception ex) { mFailure = mFailure ?? ex; top.Close(); }
+            }));
         }
 
         public void Dispose()
         {
             mTimer.Dispose();
+            if (mFailure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(mFailure).Throw();
             Assert.True(mSteps.Count == 0, "a window the test waited for did not open");
         }
     }

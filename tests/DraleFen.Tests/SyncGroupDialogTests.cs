@@ -87,7 +87,7 @@ namespace DraleFen.Tests
             using (TestCommon common = new TestCommon())
             using (Driver driver = new Driver()
                 .On<EditSyncGroupDialog>(d => Ui.Click(d, "button_addSyncUser"))
-                .On<SyncUserSettingsDialog>(d => { Ui.Type(d, "textBox_userName", "dave"); Ui.Type(d, "textBox_accessId", "123"); Ui.Click(d, "button_createOrUpdateUser"); })
+                .On<SyncUserSettingsDialog>(d => { Ui.Type(d, "textBox_userName", "dave"); Ui.Type(d, "textBox_userDescription", "laptop"); Ui.Type(d, "textBox_accessId", "123"); Ui.Click(d, "button_createOrUpdateUser"); })
                 .Answer(DialogResult.OK)
                 .On<EditSyncGroupDialog>(d =>
                 {
@@ -174,7 +174,8 @@ namespace DraleFen.Tests
         [Theory]
         [InlineData("", "123", "str_invalid_username")]
         [InlineData("dave", "12", "str_invalid_accessid")]
-        public void SyncUser_EmptyNameOrShortAccessIdIsRefused(string name, string accessId, string message)
+        [InlineData("dave", "123", "str_invalid_description")]
+        public void SyncUser_EmptyNameShortAccessIdOrEmptyDescriptionIsRefused(string name, string accessId, string message)
         {
             using (TestCommon common = new TestCommon())
             using (Driver driver = new Driver()

@@ -161,6 +161,7 @@ namespace DraleFen.Tests
                 Assert.Equal(R.str_not_applicable, Ui.Get<TextBox>(d, "textBox_bandwidthAvailable").Text);
                 Ui.Click(d, "button_nextUser");
                 Assert.Equal("carol", name.Text);
+                Assert.Equal("1.50 KB", Ui.Get<TextBox>(d, "textBox_bandwidthAvailable").Text);
                 Ui.Click(d, "button_nextUser");
                 Assert.Equal("alice", name.Text);
                 Ui.Click(d, "button_previousUser");
@@ -170,13 +171,29 @@ namespace DraleFen.Tests
             {
                 AddUser(common.OBHMaster, "alice");
                 User bob = AddUser(common.OBHMaster, "bob");
-                AddUser(common.OBHMaster, "carol");
+                AddUser(common.OBHMaster, "carol").BandwidthLimit = 1536;
                 bob.StorageFolder = Path.Combine(common.Folder, "bob");
                 Directory.CreateDirectory(bob.StorageFolder);
                 File.WriteAllBytes(Path.Combine(bob.StorageFolder, "data"), new byte[2048]);
 
                 UserViewerDialog dialog = new UserViewerDialog(common);
                 dialog.UserId = bob.Id;
+                dialog.ShowDialog();
+            }
+        }
+
+        [Fact]
+        public void Import_ForAnIdOfNoUser_LeavesTheImportButtonDisabled()
+        {
+            using (TestCommon common = new TestCommon())
+            using (Driver driver = new Driver().On<DataImportDialog>(d =>
+            {
+                Assert.False(Ui.Get<Button>(d, "button_runImport").Enabled);
+                d.Close();
+            }))
+            {
+                DataImportDialog dialog = new DataImportDialog(common);
+                dialog.UserId = "no such user";
                 dialog.ShowDialog();
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,6 +26,27 @@ namespace DraleFen.Tests
                 wsd.PromptUser();
                 Assert.True(wsd.forceExit);
             }
+        }
+
+        [Fact]
+        public void Update_WithNoStartedSite_FailsWithoutExtractingAnything()
+        {
+            string[] lines = null;
+            using (Driver driver = new Driver().On<UpdateWebServiceDialog>(d =>
+            {
+                Button exit = Ui.Get<Button>(d, "button_exit");
+                while (!exit.Enabled)
+                    Application.DoEvents();
+                lines = Ui.Get<ListView>(d, "listView_progress").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Ui.Click(d, "button_exit");
+            }))
+            {
+                new UpdateWebServiceDialog().ShowDialog();
+            }
+            Assert.Equal(new[] {
+                "creating new application pool",
+                "Note: you must enable the IIS service via IIS Manager",
+                "The web service update to version 2.60 failed" }, lines);
         }
     }
 }
