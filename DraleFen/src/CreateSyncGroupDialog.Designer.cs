@@ -290,7 +290,7 @@ namespace DraleFen
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Create sync group";
-            this.Load += new System.EventHandler(this.UserSettings_Load);
+            this.Load += new System.EventHandler(this.CreateSyncGroupDialog_Load);
             this.groupBox_groupAccountInfo.ResumeLayout(false);
             this.groupBox_groupAccountInfo.PerformLayout();
             this.groupBox_userLimits.ResumeLayout(false);

@@ -28,7 +28,7 @@ namespace DraleFen
             InitializeComponent();
         }
 
-        private void UserSettings_Load(object sender, EventArgs e)
+        private void CreateSyncGroupDialog_Load(object sender, EventArgs e)
         {
             // collect units for limits
 

@@ -293,7 +293,7 @@ namespace DraleFen {
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Edit sync group settings";
-            this.Load += new System.EventHandler(this.UserSettings_Load);
+            this.Load += new System.EventHandler(this.EditSyncGroupDialog_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EditSyncGroupDialog_KeyDown);
             this.groupBox_groupAccountInfo.ResumeLayout(false);
             this.groupBox_groupAccountInfo.PerformLayout();

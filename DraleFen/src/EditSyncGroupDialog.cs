@@ -35,7 +35,7 @@ namespace DraleFen {
 		/// <summary>
 		/// Dialog load. Copy group information to the form controls.
 		/// </summary>
-		private void UserSettings_Load(object sender, EventArgs e) {
+		private void EditSyncGroupDialog_Load(object sender, EventArgs e) {
 			button_deleteGroup.Visible = false;
 			//
 			// Fill in the group information.

@@ -95,17 +95,17 @@ namespace DraleFen
                                     this.button_delete_all_history.IsEnabled = true;
                                     this.listView_history.SelectedIndex = 0;
 
-                                    HistoryDataObject ud;
+                                    HistoryDataObject oldest;
                                     // Trims to mMaxHistoryLimit (100) by dropping the oldest entries.
                                     // Each dropped event is also cleared on the server and removed
                                     // from GuidList, so it is not fetched and re-added on the next
                                     // pass.
                                     while (this.mHistoryCollection.Count > MainWindow.mMaxHistoryLimit)
                                     {
-                                        ud = this.mHistoryCollection[this.mHistoryCollection.Count - 1];
-                                        this.mOBH.ClearHistoryEventId (ud.Guid);
-                                        HistoryDataObject.GuidList.Remove (ud.Guid);
-                                        this.mHistoryCollection.Remove (ud);
+                                        oldest = this.mHistoryCollection[this.mHistoryCollection.Count - 1];
+                                        this.mOBH.ClearHistoryEventId (oldest.Guid);
+                                        HistoryDataObject.GuidList.Remove (oldest.Guid);
+                                        this.mHistoryCollection.Remove (oldest);
                                     }
                                 }
                             }

@@ -329,7 +329,7 @@ namespace DraleFen
             // overwrite them.
             Text = Utility.ProductShortName;
 
-            linkLabel_checkForNewVersion.Text = Resources.ProductResources.set_check_for_new_version;
+            linkLabel_checkForNewVersion.Text = Resources.ProductResources.str_check_for_new_version;
             linkLabel_about.Text = Resources.ProductResources.str_about;
             button_exitMore.Text = Resources.ProductResources.str_exit;
             linkLabel_copyDiagLogs.Text = Resources.ProductResources.str_copy_diag_logs;

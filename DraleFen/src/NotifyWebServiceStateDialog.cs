@@ -47,13 +47,13 @@ namespace DraleFen
 			}
 
 			// shows installed version of OBHost
-			string trial = mUpdateWebServiceDialog.installedVersion;
+			string installed = mUpdateWebServiceDialog.installedVersion;
 			// An empty version means no host is installed, so show the "none" text instead of a
 			// blank.
-			if (trial.Length == 0) {
-				trial = Resources.ProductResources.str_none;
+			if (installed.Length == 0) {
+				installed = Resources.ProductResources.str_none;
 			}
-			textBox_installedOBHVersion.Text = trial;
+			textBox_installedOBHVersion.Text = installed;
 
 			// shows latest available version of OBHost
 			string latest = mUpdateWebServiceDialog.currentVersion;

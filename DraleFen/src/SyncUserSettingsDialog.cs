@@ -57,7 +57,7 @@ namespace DraleFen
         /// <summary>
         /// True only when a new access id was applied and a configuration file build was attempted.
         /// </summary>
-        public bool WasRemoteUserImpormationtUpdated
+        public bool WasRemoteUserInformationUpdated
         {
             get { return mbRemoteUserInformationUpdated; }
         }
@@ -249,7 +249,7 @@ namespace DraleFen
 
         private void checkBox_accessId_CheckedChanged(object sender, EventArgs e)
         {
-            bool bConitnue = false;
+            bool bContinue = false;
 
             // The warning is shown at most once per dialog. After a Yes, later toggles go straight
             // to enabling or disabling.
@@ -265,7 +265,7 @@ namespace DraleFen
                         // Clearing the old code forces a new one of at least three digits before
                         // Save succeeds.
                         textBox_accessId.Text = "";
-                        bConitnue = true;
+                        bContinue = true;
                     }
                     else
                     {
@@ -277,10 +277,10 @@ namespace DraleFen
             }
             else
             {
-                bConitnue = true;
+                bContinue = true;
             }
 
-            if( bConitnue )
+            if( bContinue )
             {
                 textBox_accessId.Enabled = checkBox_accessId.Checked;
                 button_randomAccessId.Enabled = checkBox_accessId.Checked;

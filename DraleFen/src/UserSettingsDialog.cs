@@ -485,7 +485,7 @@ namespace DraleFen
         /// Flag to track if remote Storage Unit was made updated.
         /// </summary>
         /// <value><c>true</c> if ws remote user information Update; otherwise, <c>false</c>.</value>
-        public bool WasRemoteUserImpormationtUpdated
+        public bool WasRemoteUserInformationUpdated
         {
             get { return mbRemoteUserInformationUpdated;}
         }
@@ -879,7 +879,7 @@ namespace DraleFen
                     this.mUser.SaveSettings();
                 }
 
-                // Callers read this and WasRemoteUserImpormationtUpdated after the dialog closes
+                // Callers read this and WasRemoteUserInformationUpdated after the dialog closes
                 // to decide what to refresh.
                 this.mbUserObjectUpdated = true;
                 this.Close();

@@ -161,7 +161,7 @@ namespace DraleFen.Tests
                 SyncUserSettingsDialog dialog = new SyncUserSettingsDialog(common, group);
                 dialog.ShowDialog();
 
-                Assert.True(dialog.WasRemoteUserImpormationtUpdated);
+                Assert.True(dialog.WasRemoteUserInformationUpdated);
                 User user = common.OBHMaster.GetUserAtIndex(0);
                 Assert.Equal(UserType.UT_Sync, user.UserType);
                 Assert.Equal(group.Id, user.SyncGroupId);
