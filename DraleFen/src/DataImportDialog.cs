@@ -68,7 +68,7 @@ namespace DraleFen
               	// First we list all the devices which can supply data from the local computer
 	            // by creating an ImportData object. We'll call RescanDevices and
 	            // enumerate the results.
-	            mImportData = (ImportData) Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("85169796-4964-4CB0-8DC1-78A4E7E1091F")));
+	            mImportData = (ImportData) Activator.CreateInstance(Type.GetTypeFromCLSID(typeof(ImportDataClass).GUID));
 	            if ( mImportData != null )
 	            {
 		            mImportData.RescanDevices();

@@ -50,7 +50,7 @@ namespace DraleFen
 
                 // A user with no total storage is drawn as fully used (pc = 1.00) rather than
                 // dividing by zero.
-                double pc = (totalBytes == 0) ? 1.00 : (((double) usedBytes) / ((double) totalBytes));
+                double pc = (totalBytes == 0) ? 1.00 : (double) usedBytes / totalBytes;
                 
                 this.ellipse_storageUsage.Fill = new SolidColorBrush (Colors.MidnightBlue);
                 System.Windows.Shapes.Path arcPath = this.arc_storageUsage;
@@ -114,7 +114,7 @@ namespace DraleFen
 
                     if (u != null)
                     {
-                        double pc = ((double) usedBytes) / ((double) totalBytes);
+                        double pc = (double) usedBytes / totalBytes;
                 
                         if (pc > maxPercentage)
                         {

@@ -48,7 +48,7 @@ namespace DraleFen
                         // 600,000,000 ticks, so the pie jumps to the fullest user only after 60 s
                         // without user navigation. A value of 0 means the user has never
                         // navigated.
-                        if (mlastAccessUserView == 0 || t > mlastAccessUserView + (MainWindow.mTimerMinimizedView * 10000))
+                        if (mlastAccessUserView == 0 || t > mlastAccessUserView + (MainWindow.mTimerMinimizedView * TimeSpan.TicksPerMillisecond))
                         {
                             this.mCurrentUserIndex = getUserIndexToDisplay ();
 

@@ -1045,8 +1045,8 @@ namespace DraleFen
 
             // Check digits 0-9.
             bool bIsNumBlockKey = false;
-            // Keys.NumPad0 to Keys.NumPad9. These are allowed whatever modifiers are held.
-            if (((int)e.KeyCode >= 96) && ((int)e.KeyCode <= 105))
+            // These are allowed whatever modifiers are held.
+            if ((e.KeyCode >= Keys.NumPad0) && (e.KeyCode <= Keys.NumPad9))
             {
                 bIsNumBlockKey = true;
             }

@@ -168,28 +168,28 @@ namespace DraleFen
         {
             string strString = string.Empty;
 
-            // The ulong casts keep 1024^4 in 64-bit arithmetic, which int cannot hold. TB is the
+            // The ulong cast keeps 1024^4 in 64-bit arithmetic, which int cannot hold. TB is the
             // top unit, so 2^50 bytes shows as "1024.00" TB.
-            if (nSize >= ((ulong)1024* (ulong)1024 * (ulong)1024 * (ulong)1024))
+            if (nSize >= (ulong)1024 * 1024 * 1024 * 1024)
             {
-                double dSize = (double)nSize / ((double)1024 * (double)1024 * (double)1024 * (double)1024);
+                double dSize = (double)nSize / ((ulong)1024 * 1024 * 1024 * 1024);
                 // "F2" follows the current culture, so the decimal separator is localized along
                 // with the unit text.
                 strString = String.Format(Resources.ProductResources.str_format_tb, dSize.ToString("F2"));
             }
-            else if (nSize >= ((ulong)1024 * (ulong)1024 * (ulong)1024))
+            else if (nSize >= 1024 * 1024 * 1024)
             {
-                double dSize = (double)nSize / ((double)1024 * (double)1024 * (double)1024);
+                double dSize = (double)nSize / (1024 * 1024 * 1024);
                 strString = String.Format(Resources.ProductResources.str_format_gb, dSize.ToString("F2"));
             }
-            else if (nSize >= ((ulong)1024 * (ulong)1024))
+            else if (nSize >= 1024 * 1024)
             {
-                double dSize = (double)nSize / ((double)1024 * (double)1024);
+                double dSize = (double)nSize / (1024 * 1024);
                 strString = String.Format(Resources.ProductResources.str_format_mb, dSize.ToString("F2"));
             }
-            else if (nSize >= (ulong)1024)
+            else if (nSize >= 1024)
             {
-                double dSize = (double)nSize / (double)1024;
+                double dSize = (double)nSize / 1024;
                 strString = String.Format(Resources.ProductResources.str_format_kb, dSize.ToString("F2"));
             }
             else
@@ -209,24 +209,24 @@ namespace DraleFen
         {
             string strString = String.Empty;
 
-            if (nRate >= ((ulong)1024 * (ulong)1024 * (ulong)1024 * (ulong)1024))
+            if (nRate >= (ulong)1024 * 1024 * 1024 * 1024)
             {
-                double dSize = (double)nRate / ((double)1024 * (double)1024 * (double)1024 * (double)1024);
+                double dSize = (double)nRate / ((ulong)1024 * 1024 * 1024 * 1024);
                 strString = String.Format(Resources.ProductResources.str_format_tb_sec, dSize.ToString("F2"));
             }
-            else if (nRate >= ((ulong)1024 * (ulong)1024 * (ulong)1024))
+            else if (nRate >= 1024 * 1024 * 1024)
             {
-                double dSize = (double)nRate / ((double)1024 * (double)1024 * (double)1024);
+                double dSize = (double)nRate / (1024 * 1024 * 1024);
                 strString = String.Format(Resources.ProductResources.str_format_gb_sec, dSize.ToString("F2"));
             }
-            else if (nRate >= ((ulong)1024 * (ulong)1024))
+            else if (nRate >= 1024 * 1024)
             {
-                double dSize = (double)nRate / ((double)1024 * (double)1024);
+                double dSize = (double)nRate / (1024 * 1024);
                 strString = String.Format(Resources.ProductResources.str_format_mb_sec, dSize.ToString("F2"));
             }
-            else if (nRate >= ((ulong)1024))
+            else if (nRate >= 1024)
             {
-                double dSize = (double)nRate / ((double)1024);
+                double dSize = (double)nRate / 1024;
                 strString = String.Format(Resources.ProductResources.str_format_kb_sec, dSize.ToString("F2"));
             }
             else

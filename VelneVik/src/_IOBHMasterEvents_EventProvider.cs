@@ -13,9 +13,9 @@ namespace VelneVik
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             System.Guid tempGuid;
 
-            tempGuid = new System.Guid(new byte[] { 0x39, 0xa1, 0x71, 0x6f, 0xc8, 0x7e, 0xba, 0x47, 0xa3, 0xaa, 0x9f, 0x33, 0xd0, 0x41, 0x15, 0x10 });
+            tempGuid = typeof(_IOBHMasterEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint);
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         } //Init
 
