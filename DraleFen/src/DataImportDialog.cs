@@ -132,9 +132,7 @@ namespace DraleFen
 				
             // Safe to index because the button is enabled only while an item is selected, and
             // MultiSelect is off.
-            string Id = listView_importableDevices.SelectedItems[0].Name;
-   
-			mImportData.ImportDataFromDevice(Id, mUserId);
+			mImportData.ImportDataFromDevice(listView_importableDevices.SelectedItems[0].Name, mUserId);
 
 			// Messages are inserted at the top, so the list reads newest first.
 			listBox_importStatus.Items.Insert(0, "Importing data for "+mUsername );

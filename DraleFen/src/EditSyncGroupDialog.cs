@@ -119,10 +119,9 @@ namespace DraleFen {
 		}
 
 		private void button_deleteGroup_Click(object sender, EventArgs e) {
-			int n = listView_syncUsers.Items.Count;
 			// Emptiness is judged from the list view, which holds only the filtered users from the
 			// last refresh.
-			if (n > 0) {
+			if (listView_syncUsers.Items.Count > 0) {
 				MessageBoxEx.Show(this, Resources.ProductResources.str_unable_to_delete_sync_group, Resources.ProductResources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return;
 			}

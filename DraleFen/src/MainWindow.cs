@@ -43,13 +43,13 @@ namespace DraleFen
 
             public bool DoesGuidMatch (String guid)
             {
-                // String != is an ordinal, case-sensitive comparison.
-                return (guid != Guid) ? false : true;
+                // String == is an ordinal, case-sensitive comparison.
+                return guid == Guid;
             }
 
             public bool IsEqualTo (UserDataObject ud)
             {
-                return (Guid != ud.Guid) ? false : true;
+                return Guid == ud.Guid;
             }
         }
 
@@ -70,12 +70,12 @@ namespace DraleFen
 
             public bool DoesGuidMatch (String guid)
             {
-                return (guid != Guid) ? false : true;
+                return guid == Guid;
             }
 
             public bool IsEqualTo (HistoryDataObject hd)
             {
-                return (Guid != hd.Guid) ? false : true;
+                return Guid == hd.Guid;
             }
         }
 
@@ -95,12 +95,12 @@ namespace DraleFen
 
             public bool DoesGuidMatch (String guid)
             {
-                return (guid != Guid) ? false : true;
+                return guid == Guid;
             }
 
-            public bool IsEqualTo(SyncGroupDataObject hd)
+            public bool IsEqualTo(SyncGroupDataObject gd)
             {
-                return (Guid != hd.Guid) ? false : true;
+                return Guid == gd.Guid;
             }
         }
     }

@@ -72,8 +72,7 @@ namespace DraleFen
                                 {
                                     // Incremental refresh adds only events whose Id has not been seen
                                     // before. Earlier events stay as they are.
-                                    bool res = HistoryDataObject.GuidList.ContainsKey (e.Id);
-                                    if (!res) doAdd = true;
+                                    if (!HistoryDataObject.GuidList.ContainsKey (e.Id)) doAdd = true;
                                 }
 
                                 if (doAdd)
@@ -115,9 +114,7 @@ namespace DraleFen
                             this.mOBH.CloseHistoryEventSearch (eventSearchHandle);
                         }
 
-                        this.button_delete_all_history.IsEnabled =
-                            (this.mHistoryCollection.Count == 0) ?
-                                false : true;
+                        this.button_delete_all_history.IsEnabled = (this.mHistoryCollection.Count != 0);
                     } 
                     catch (Exception)
                     {
@@ -192,8 +189,7 @@ namespace DraleFen
                             
                             else
                             {
-                                bool res = UserDataObject.GuidList.ContainsKey (u.Id);
-                                if (!res) doAdd = true;
+                                if (!UserDataObject.GuidList.ContainsKey (u.Id)) doAdd = true;
                             }
 
                             // Only UT_Archive users are listed. Other types are skipped and
@@ -288,8 +284,7 @@ namespace DraleFen
                         
                         else
                         {
-                            bool res = SyncGroupDataObject.GuidList.ContainsKey (g.Id);
-                            if (!res) doAdd = true;
+                            if (!SyncGroupDataObject.GuidList.ContainsKey (g.Id)) doAdd = true;
                         }
 
                         if (doAdd)

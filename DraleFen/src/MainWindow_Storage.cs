@@ -73,7 +73,7 @@ namespace DraleFen
                 ArcSegment myArcSegment = new ArcSegment ();
                 // Arcs of 180° or more need the large-arc flag. Without it, WPF would take the
                 // short way round between the same two points.
-                myArcSegment.IsLargeArc = (degrees < 180) ? false : true;
+                myArcSegment.IsLargeArc = (degrees >= 180);
                 // WPF's y axis points down, so the slice grows clockwise from 3 o'clock. For
                 // example, 25% gives 90° and ends at (0, 62.5), which is 6 o'clock.
                 myArcSegment.Point = new Point (Math.Cos (degrees*Math.PI/180)*radius, Math.Sin (degrees*Math.PI/180)*radius);

@@ -337,8 +337,7 @@ namespace DraleFen
         /// </summary>
 	    private void listView_users_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
 	    {
-            int index = this.listView_users.SelectedIndex;
-            this.userSelected ((index == -1) ? false : true);
+            this.userSelected (this.listView_users.SelectedIndex != -1);
         }
 
         /// <summary>
@@ -346,8 +345,7 @@ namespace DraleFen
         /// </summary>
 	    private void listView_syncgroup_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
 	    {
-            int index = this.listView_syncgroups.SelectedIndex;
-            this.syncGroupSelected ((index == -1) ? false : true);
+            this.syncGroupSelected (this.listView_syncgroups.SelectedIndex != -1);
         }
 
         /// <summary>
@@ -517,8 +515,7 @@ namespace DraleFen
         /// </summary>
 	    private void listView_history_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
 	    {
-            int index = this.listView_history.SelectedIndex;
-            this.historyItemSelected ((index == -1) ? false : true);
+            this.historyItemSelected (this.listView_history.SelectedIndex != -1);
         }
 
         /// <summary>

@@ -56,9 +56,8 @@ namespace DraleFen
 			textBox_installedOBHVersion.Text = installed;
 
 			// shows latest available version of OBHost
-			string latest = mUpdateWebServiceDialog.currentVersion;
 			// The latest version is shown as given, with no fallback when it is empty.
-			textBox_latestOBHVersion.Text = latest;
+			textBox_latestOBHVersion.Text = mUpdateWebServiceDialog.currentVersion;
 
 			// show automation components state
 			if (mUpdateWebServiceDialog.isAutomationAllowed) {

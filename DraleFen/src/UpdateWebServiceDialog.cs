@@ -74,8 +74,7 @@ namespace DraleFen {
                 if (mDefaultSite != null) {
                     ApplicationPool pool = mServerManager.ApplicationPools[PELTEFEN_POOLNAME];
                     if (pool != null) {
-                        string filename = "\\" + PELTEFEN_WEBFOLDER + "\\PELTEFENVersion.xml";
-                        string versionfile = mDefaultPath + filename;
+                        string versionfile = mDefaultPath + "\\" + PELTEFEN_WEBFOLDER + "\\PELTEFENVersion.xml";
                         try {
                             if (File.Exists(versionfile)) {
                                 System.Xml.XPath.XPathDocument doc = new System.Xml.XPath.XPathDocument(versionfile);
@@ -87,8 +86,7 @@ namespace DraleFen {
                             }
                             else {
                                 // if peltefen web service exists but no obhversion
-                                string filename2 = "\\" + PELTEFEN_WEBFOLDER + "\\Login.aspx";
-                                string testfile = mDefaultPath + filename2;
+                                string testfile = mDefaultPath + "\\" + PELTEFEN_WEBFOLDER + "\\Login.aspx";
                                 if (File.Exists(testfile)) {
                                     mInstalledVersion = "1.00";
                                     mbConfigured = false;
@@ -109,9 +107,8 @@ namespace DraleFen {
         private void updateStatus(string status) {
             this.Invoke((ThreadStart)(() => {
                 var item = new ListViewItem();
-                string timestamp = 
+                item.Text =
                     string.Format("{0:D2}:{1:D2}:{2:D2}.{3:D3}", DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, DateTime.Now.Millisecond);
-                item.Text = timestamp;
                 item.SubItems.Add(status);
                 listView_progress.Items.Add(item);
                 listView_progress.TopItem = item;

@@ -790,11 +790,10 @@ namespace DraleFen
                 }
                 else
                 {
-                    int bandwidthLimitUnits = this.comboBox_bandwidthLimitUnits.SelectedIndex;
                     // Index 3 (bytes) has no case and keeps the number as typed. For example, 2
                     // with GB selected gives 2147483648. The multiplication is not checked in this
                     // method, so very large entries can exceed the ulong range.
-                    switch (bandwidthLimitUnits)
+                    switch (this.comboBox_bandwidthLimitUnits.SelectedIndex)
                     {
                         case 0:
                             ulBandwidthLimit = ulBandwidthLimit * 1073741824UL;
@@ -830,9 +829,8 @@ namespace DraleFen
                 }
                 else
                 {
-                    int storageLimitUnits = this.comboBox_storageLimitUnits.SelectedIndex;
                     // Same unit table as the bandwidth limit. Index 3 leaves the value in bytes.
-                    switch (storageLimitUnits)
+                    switch (this.comboBox_storageLimitUnits.SelectedIndex)
                     {
                         case 0:
                             ulStorageLimit = ulStorageLimit * 1073741824UL;
